@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MakeCloneBlock : MonoBehaviour {
+
+	public Transform block;
+	public GameObject bird;
+	public float x;
+	public float z;
+	public int i;
+	[System.NonSerialized]
+	public static int b;
+
+	public void Start(){
+		i = 0;
+		b = 0;
+		points.p = 0;
+	}
+
+	public void Update(){
+		// b counts live blocks. One spawns per frame until 11 exist, and moveBlock lowers b as
+		// blocks leave.
+		if(b <= 10){
+			b = b + 1;
+			i = i + 5;
+			z = i;
+			x = 0.2f * Mathf.Cos((i * 2) * Mathf.PI/15) + 10 + 8 * Mathf.Sin((i * 2) * Mathf.PI/55) - 15;
+			Instantiate(block, new Vector3(z + 5, x, 0), Quaternion.identity);
+		}
+	}
+}
