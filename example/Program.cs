@@ -45,11 +45,16 @@ public class Program {
 
 	static GUIText Text(string name){ return new GameObject(name).AddComponent<GUIText>(); }
 
+	public static void Play(float tilt, int frames){
+		Input.acceleration.y = tilt;
+		for (; frames > 0; frames--) GameObject.Frame();
+	}
+
 	public static void Main(){
 		Build();
 		for (string line; (line = Console.ReadLine()) != null;){
-			Input.acceleration.y = float.Parse(line.Split()[0]);
-			for (int frame = int.Parse(line.Split()[1]); frame > 0; frame--) GameObject.Frame();
+			string[] words = line.Split();
+			Play(float.Parse(words[0]), int.Parse(words[1]));
 			foreach (GameObject g in GameObject.scene){
 				Vector3 at = g.transform.position, turned = g.transform.eulerAngles;
 				Console.WriteLine($"{g.name} {at.x:0.##} {at.y:0.##} {turned.x:0.#} {turned.y:0.#} {turned.z:0.#} {g.GetComponent<GUIText>()?.text} {g.renderer?.enabled}");

@@ -1,14 +1,10 @@
+using static Program;
 using UnityEngine;
 using Xunit;
 
 // One class, as the tests share static state.
 public class GameTests {
 	public GameTests(){ Program.Build(); }
-
-	static void Play(float tilt, int frames){
-		Input.acceleration.y = tilt;
-		for (; frames > 0; frames--) GameObject.Frame();
-	}
 
 	static Transform At(string name){ return GameObject.Find(name)?.transform; }
 	static string Text(string name){ return At(name).GetComponent<GUIText>().text; }
