@@ -57,7 +57,7 @@ public class Program {
 			Play(float.Parse(words[0]), int.Parse(words[1]));
 			foreach (GameObject g in GameObject.scene){
 				Vector3 at = g.transform.position, turned = g.transform.eulerAngles;
-				Console.WriteLine($"{g.name} {at.x:0.##} {at.y:0.##} {turned.x:0.#} {turned.y:0.#} {turned.z:0.#} {g.GetComponent<GUIText>()?.text} {g.renderer?.enabled}");
+				Console.WriteLine($"{g.name} {at.x:0.##} {at.y:0.##} {turned.y:0.#} {turned.z:0.#} {g.GetComponent<GUIText>()?.text} {g.renderer?.enabled}");
 			}
 		}
 	}

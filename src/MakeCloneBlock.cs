@@ -8,6 +8,7 @@ public class MakeCloneBlock : MonoBehaviour {
 	public float x;
 	public float z;
 	public int i;
+	public Transform lastBlock;
 	[System.NonSerialized]
 	public static int b;
 
@@ -23,9 +24,9 @@ public class MakeCloneBlock : MonoBehaviour {
 		if(b <= 10){
 			b = b + 1;
 			i = i + 5;
-			z = i;
+			z = lastBlock == null ? i : lastBlock.position.x;
 			x = 0.2f * Mathf.Cos((i * 2) * Mathf.PI/15) + 10 + 8 * Mathf.Sin((i * 2) * Mathf.PI/55) - 15;
-			Instantiate(block, new Vector3(z + 5, x, 0), Quaternion.identity);
+			lastBlock = (Transform)Instantiate(block, new Vector3(z + 5, x, 0), Quaternion.identity);
 		}
 	}
 }

@@ -2,7 +2,6 @@ using static Program;
 using UnityEngine;
 using Xunit;
 
-// One class, as the tests share static state.
 public class GameTests {
 	public GameTests(){ Program.Build(); }
 
@@ -47,7 +46,7 @@ public class GameTests {
 		for (int frame = 0; frame < 600 && GameObject.scene.Contains(first); frame++) Play(0, 1);
 		Assert.InRange(first.transform.position.x, -20.06, -20);
 		Play(0, 1);
-		Assert.Equal(11, Blocks());
+		Assert.Equal(35.6, GameObject.scene[^1].transform.position.x, 1);
 	}
 
 	[Fact]
