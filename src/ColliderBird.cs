@@ -27,11 +27,9 @@ public class ColliderBird : MonoBehaviour {
 	public void Update(){
 		float birdY = gameObject.transform.position.y;
 		Vector3 cameraPosition = MainCamera.transform.position;
-		float newY;
 		// The camera follows the bird only vertically; x and z stay as set.
-		cameraPosition.y = newY = birdY;
-		Vector3 assignedPosition;
-		MainCamera.transform.position = assignedPosition = cameraPosition;
+		cameraPosition.y = birdY;
+		MainCamera.transform.position = cameraPosition;
 		if(bum1 == true){
 			// Frame-based, not time-based: 0.1 per frame reaches 12 after about 120 frames, so the
 			// delay changes with frame rate.

@@ -20,10 +20,8 @@ public class moveBlock : MonoBehaviour {
 		}
 		float newX = gameObject.transform.position.x - speed;
 		Vector3 position = gameObject.transform.position;
-		float assignedX;
-		position.x = assignedX = newX;
-		Vector3 assignedPosition;
-		gameObject.transform.position = assignedPosition = position;
+		position.x = newX;
+		gameObject.transform.position = position;
 		if(gameObject.transform.position.x <= -20){
 			// Freeing the slot lets MakeCloneBlock spawn a replacement.
 			MakeCloneBlock.b = MakeCloneBlock.b -1;
