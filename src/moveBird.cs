@@ -13,7 +13,7 @@ public class moveBird : MonoBehaviour {
 		Vector3 dir = Vector3.zero;
 		dir.y = Input.acceleration.y;
 		// Capping the length at 1 limits vertical speed to speed units per second.
-		if ((dir.sqrMagnitude > 1)){
+		if (dir.sqrMagnitude > 1){
 			dir.Normalize();
 		}
 		dir *= Time.deltaTime;

@@ -13,7 +13,7 @@ public class moveBodyBird : MonoBehaviour {
 	public void Update(){
 		rotation = rotation + 1;
 		// Same 10-frame cycle as the wings, swinging up to 5 degrees per frame on z.
-		r = 5 * Mathf.Sin((rotation) * (Mathf.PI / 5));
+		r = 5 * Mathf.Sin(rotation * (Mathf.PI / 5));
 		transform.Rotate(0, 0, r);
 	}
 }
