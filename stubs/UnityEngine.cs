@@ -87,7 +87,7 @@ namespace UnityEngine {
 
 	public struct Vector3 {
 		public float x, y, z;
-		public static Vector3 zero;
+		public static readonly Vector3 zero;
 		public Vector3(float x, float y, float z){ this.x = x; this.y = y; this.z = z; }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public void Normalize(){ this = this * (1 / MathF.Sqrt(sqrMagnitude)); }

@@ -2,6 +2,7 @@ using static Program;
 using UnityEngine;
 using Xunit;
 
+// One class, as the tests share static state.
 public class GameTests {
 	public GameTests(){ Program.Build(); }
 
